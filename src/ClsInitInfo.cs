@@ -49,7 +49,7 @@ namespace CYTEZA
 			// 現在の作業ディレクトリ（Environment.CurrentDirectoryと同じ）
 			string currentDir = System.IO.Directory.GetCurrentDirectory();
 			// The path follows the working directory at construction, not the executable's folder.
-			m_strFileName = currentDir + "\\Init.xml";
+			m_strFileName = Path.Combine(currentDir, "Init.xml");
 
 			// When the file exists, nothing is loaded here and m_InitInfos stays null until
 			// Deserialize is called.
